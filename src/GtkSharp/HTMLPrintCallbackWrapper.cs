@@ -4,6 +4,8 @@ using System;
 namespace GtkSharp {
 	using System;
 
+	internal delegate void HTMLPrintCallbackNative(IntPtr html, IntPtr print_context, double x, double y, double width, double height, IntPtr user_data);
+
 	/// <summary>
 	/// Keeps the native delegate as a field so it is not collected while native code may still call
 	/// it.

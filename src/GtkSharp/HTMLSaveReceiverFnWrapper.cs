@@ -4,6 +4,8 @@ using System;
 namespace GtkSharp {
 	using System;
 
+	internal delegate bool HTMLSaveReceiverFnNative(IntPtr engine, string data, UIntPtr len, IntPtr user_data);
+
 	/// <summary>
 	/// Adapts the native save receiver to a managed function whose bool result is passed back
 	/// unchanged.

@@ -4,6 +4,8 @@ using System;
 namespace GtkSharp {
 	using System;
 
+	internal delegate void HTMLStreamCloseFuncNative(IntPtr stream, int status, IntPtr user_data);
+
 	/// <summary>
 	/// Wraps the native stream handle in a new HTMLStream object on each call.
 	/// </summary>

@@ -4,6 +4,8 @@ using System;
 namespace GtkSharp {
 	using System;
 
+	internal delegate IntPtr HTMLStreamTypesFuncNative(IntPtr stream, IntPtr user_data);
+
 	/// <summary>
 	/// The returned pointer is a new GLib-allocated copy of the managed string, which the native
 	/// caller has to free.

@@ -4,6 +4,8 @@ using System;
 namespace GtkSharp {
 	using System;
 
+	internal delegate void HTMLStreamWriteFuncNative(IntPtr stream, string buffer, UIntPtr size, IntPtr user_data);
+
 	/// <summary>
 	/// Passes a stream write to managed code, with the size widened to ulong.
 	/// </summary>

@@ -1,0 +1,12 @@
+namespace Gtk {
+
+	public enum HTMLCommandType {
+
+		Undo,
+		Redo,
+		Copy,
+		CopyAndDisableSelection,
+		Cut,
+		Paste,
+	}
+}

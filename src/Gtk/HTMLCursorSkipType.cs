@@ -1,0 +1,10 @@
+namespace Gtk {
+
+	public enum HTMLCursorSkipType {
+
+		One,
+		Word,
+		Page,
+		All,
+	}
+}

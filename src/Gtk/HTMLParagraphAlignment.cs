@@ -1,0 +1,9 @@
+namespace Gtk {
+
+	public enum HTMLParagraphAlignment {
+
+		Left,
+		Right,
+		Center,
+	}
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void HTMLStreamCloseFunc(Gtk.HTMLStream stream, Gtk.HTMLStreamStatus status);
+}

@@ -1,0 +1,8 @@
+namespace Gtk {
+
+	public enum HTMLStreamStatus {
+
+		Ok,
+		Error,
+	}
+}

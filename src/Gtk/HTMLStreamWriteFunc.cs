@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void HTMLStreamWriteFunc(Gtk.HTMLStream stream, string buffer, ulong size);
+}
