@@ -53,6 +53,136 @@ namespace Gtk {
 			}
 		}
 
+		[GLib.Signal ("link_clicked")]
+		public event LinkClickedHandler LinkClicked {
+			add {
+				AddSignalHandler ("link_clicked", value, typeof (GtkSharp.voidObjectstringSignal), typeof (LinkClickedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("link_clicked", value);
+			}
+		}
+
+		[GLib.Signal ("url_requested")]
+		public event UrlRequestedHandler UrlRequested {
+			add {
+				AddSignalHandler ("url_requested", value, typeof (GtkSharp.voidObjectstringHTMLStreamSignal), typeof (UrlRequestedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("url_requested", value);
+			}
+		}
+
+		[GLib.Signal ("redirect")]
+		public event RedirectHandler Redirect {
+			add {
+				AddSignalHandler ("redirect", value, typeof (GtkSharp.voidObjectstringintSignal), typeof (RedirectArgs));
+			}
+			remove {
+				RemoveSignalHandler ("redirect", value);
+			}
+		}
+
+		[GLib.Signal ("submit")]
+		public event SubmitHandler Submit {
+			add {
+				AddSignalHandler ("submit", value, typeof (GtkSharp.voidObjectstringstringstringSignal), typeof (SubmitArgs));
+			}
+			remove {
+				RemoveSignalHandler ("submit", value);
+			}
+		}
+
+		[GLib.Signal ("object_requested")]
+		public event ObjectRequestedHandler ObjectRequested {
+			add {
+				AddSignalHandler ("object_requested", value, typeof (GtkSharp.boolObjectObjectSignal), typeof (ObjectRequestedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("object_requested", value);
+			}
+		}
+
+		[GLib.Signal ("current_paragraph_style_changed")]
+		public event CurrentParagraphStyleChangedHandler CurrentParagraphStyleChanged {
+			add {
+				AddSignalHandler ("current_paragraph_style_changed", value, typeof (GtkSharp.voidObjectHTMLParagraphStyleSignal), typeof (CurrentParagraphStyleChangedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("current_paragraph_style_changed", value);
+			}
+		}
+
+		[GLib.Signal ("current_paragraph_alignment_changed")]
+		public event CurrentParagraphAlignmentChangedHandler CurrentParagraphAlignmentChanged {
+			add {
+				AddSignalHandler ("current_paragraph_alignment_changed", value, typeof (GtkSharp.voidObjectHTMLParagraphAlignmentSignal), typeof (CurrentParagraphAlignmentChangedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("current_paragraph_alignment_changed", value);
+			}
+		}
+
+		[GLib.Signal ("current_paragraph_indentation_changed")]
+		public event CurrentParagraphIndentationChangedHandler CurrentParagraphIndentationChanged {
+			add {
+				AddSignalHandler ("current_paragraph_indentation_changed", value, typeof (GtkSharp.voidObjectuintSignal), typeof (CurrentParagraphIndentationChangedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("current_paragraph_indentation_changed", value);
+			}
+		}
+
+		[GLib.Signal ("insertion_font_style_changed")]
+		public event InsertionFontStyleChangedHandler InsertionFontStyleChanged {
+			add {
+				AddSignalHandler ("insertion_font_style_changed", value, typeof (GtkSharp.voidObjectHTMLFontStyleSignal), typeof (InsertionFontStyleChangedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("insertion_font_style_changed", value);
+			}
+		}
+
+		[GLib.Signal ("insertion_color_changed")]
+		public event InsertionColorChangedHandler InsertionColorChanged {
+			add {
+				AddSignalHandler ("insertion_color_changed", value, typeof (GtkSharp.voidObjectColorSignal), typeof (InsertionColorChangedArgs));
+			}
+			remove {
+				RemoveSignalHandler ("insertion_color_changed", value);
+			}
+		}
+
+		[GLib.Signal ("scroll")]
+		public event ScrollHandler Scroll {
+			add {
+				AddSignalHandler ("scroll", value, typeof (GtkSharp.voidObjectOrientationScrollTypefloatSignal), typeof (ScrollArgs));
+			}
+			remove {
+				RemoveSignalHandler ("scroll", value);
+			}
+		}
+
+		[GLib.Signal ("cursor_move")]
+		public event CursorMoveHandler CursorMove {
+			add {
+				AddSignalHandler ("cursor_move", value, typeof (GtkSharp.voidObjectDirectionTypeHTMLCursorSkipTypeSignal), typeof (CursorMoveArgs));
+			}
+			remove {
+				RemoveSignalHandler ("cursor_move", value);
+			}
+		}
+
+		[GLib.Signal ("command")]
+		public event CommandHandler Command {
+			add {
+				AddSignalHandler ("command", value, typeof (GtkSharp.boolObjectHTMLCommandTypeSignal), typeof (CommandArgs));
+			}
+			remove {
+				RemoveSignalHandler ("command", value);
+			}
+		}
+
 		// The first handler of a kind connects the signal's marshaller, flags 0 for a
 		// [GLib.ConnectBefore] handler and 1 (after) for any other; later ones join it.
 		void AddSignalHandler (string name, Delegate handler, Type marshaller, Type argstype)

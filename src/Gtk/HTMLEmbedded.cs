@@ -1,6 +1,8 @@
 namespace Gtk {
 
 	using System;
+	using System.Collections;
+	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 
 	public class HTMLEmbedded : Gtk.Bin {
@@ -21,6 +23,57 @@ namespace Gtk {
 		public static new GLib.GType GType {
 			get {
 				return new GLib.GType (gtk_html_embedded_get_type ());
+			}
+		}
+
+		[GLib.Signal ("draw_gdk")]
+		public event DrawGdkHandler DrawGdk {
+			add {
+				AddSignalHandler ("draw_gdk", value, typeof (GtkSharp.voidObjectObjectObjectintintSignal), typeof (DrawGdkArgs));
+			}
+			remove {
+				RemoveSignalHandler ("draw_gdk", value);
+			}
+		}
+
+		[GLib.Signal ("draw_print")]
+		public event DrawPrintHandler DrawPrint {
+			add {
+				AddSignalHandler ("draw_print", value, typeof (GtkSharp.voidObjectObjectSignal), typeof (DrawPrintArgs));
+			}
+			remove {
+				RemoveSignalHandler ("draw_print", value);
+			}
+		}
+
+		// The first handler of a kind connects the signal's marshaller, flags 0 for a
+		// [GLib.ConnectBefore] handler and 1 (after) for any other; later ones join it.
+		void AddSignalHandler (string name, Delegate handler, Type marshaller, Type argstype)
+		{
+			bool before = handler.Method.IsDefined (typeof (GLib.ConnectBeforeAttribute), false);
+			Hashtable signals = before ? BeforeSignals : AfterSignals;
+			EventHandlerList handlers = before ? BeforeHandlers : AfterHandlers;
+			if (handlers [name] == null)
+				signals [name] = Activator.CreateInstance (marshaller, this, name, handler, argstype, before ? 0 : 1);
+			else
+				((GLib.SignalCallback) signals [name]).AddDelegate (handler);
+			handlers.AddHandler (name, handler);
+		}
+
+		// Removing the last handler of a kind disposes its marshaller, which disconnects it.
+		void RemoveSignalHandler (string name, Delegate handler)
+		{
+			bool before = handler.Method.IsDefined (typeof (GLib.ConnectBeforeAttribute), false);
+			Hashtable signals = before ? BeforeSignals : AfterSignals;
+			EventHandlerList handlers = before ? BeforeHandlers : AfterHandlers;
+			GLib.SignalCallback signal = signals [name] as GLib.SignalCallback;
+			handlers.RemoveHandler (name, handler);
+			if (signal == null)
+				return;
+			signal.RemoveDelegate (handler);
+			if (handlers [name] == null) {
+				signals.Remove (name);
+				signal.Dispose ();
 			}
 		}
 	}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void CommandHandler(object o, CommandArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void CurrentParagraphAlignmentChangedHandler(object o, CurrentParagraphAlignmentChangedArgs args);
+}

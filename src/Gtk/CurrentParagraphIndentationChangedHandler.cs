@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void CurrentParagraphIndentationChangedHandler(object o, CurrentParagraphIndentationChangedArgs args);
+}

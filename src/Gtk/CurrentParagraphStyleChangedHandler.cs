@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void CurrentParagraphStyleChangedHandler(object o, CurrentParagraphStyleChangedArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void CursorMoveHandler(object o, CursorMoveArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void DrawGdkHandler(object o, DrawGdkArgs args);
+}

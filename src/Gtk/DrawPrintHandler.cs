@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void DrawPrintHandler(object o, DrawPrintArgs args);
+}

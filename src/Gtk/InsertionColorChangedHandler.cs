@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void InsertionColorChangedHandler(object o, InsertionColorChangedArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void InsertionFontStyleChangedHandler(object o, InsertionFontStyleChangedArgs args);
+}

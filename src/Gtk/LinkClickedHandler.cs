@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void LinkClickedHandler(object o, LinkClickedArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void ObjectRequestedHandler(object o, ObjectRequestedArgs args);
+}

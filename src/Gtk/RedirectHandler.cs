@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void RedirectHandler(object o, RedirectArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void ScrollHandler(object o, ScrollArgs args);
+}

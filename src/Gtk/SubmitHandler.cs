@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void SubmitHandler(object o, SubmitArgs args);
+}

@@ -1,0 +1,4 @@
+namespace Gtk {
+
+	public delegate void UrlRequestedHandler(object o, UrlRequestedArgs args);
+}
