@@ -13,11 +13,12 @@ typedef struct { GtkBinClass parent_class; } GtkHTMLEmbeddedClass;
 
 typedef enum { GTK_HTML_STREAM_OK, GTK_HTML_STREAM_ERROR } GtkHTMLStreamStatus;
 typedef struct _GtkHTMLStream GtkHTMLStream;
-/* The binding's types function gives back one string, not a list. */
 typedef char *(*GtkHTMLStreamTypesFunc) (GtkHTMLStream *stream, gpointer user_data);
 typedef void (*GtkHTMLStreamWriteFunc) (GtkHTMLStream *stream, const gchar *buffer, size_t size, gpointer user_data);
 typedef void (*GtkHTMLStreamCloseFunc) (GtkHTMLStream *stream, GtkHTMLStreamStatus status, gpointer user_data);
 typedef gboolean (*GtkHTMLSaveReceiverFn) (gpointer engine, const gchar *data, size_t len, gpointer user_data);
+typedef void (*GtkHTMLPrintCallback) (GtkHTML *html, gpointer print_context, gdouble x, gdouble y,
+				      gdouble width, gdouble height, gpointer user_data);
 
 struct _GtkHTMLStream {
 	GtkHTMLStreamTypesFunc types_func;
@@ -116,6 +117,13 @@ gtk_html_stream_close (GtkHTMLStream *stream, GtkHTMLStreamStatus status)
 	g_free (stream);
 }
 
+/* The binding's types function gives back one g_strdup'd string, which the caller frees. */
+char *
+gtk_html_stream_get_types (GtkHTMLStream *stream)
+{
+	return stream->types_func ? stream->types_func (stream, stream->user_data) : NULL;
+}
+
 static void
 document_write (GtkHTMLStream *stream, const gchar *buffer, size_t size, gpointer html)
 {
@@ -140,4 +148,18 @@ gboolean
 gtk_html_save (GtkHTML *html, GtkHTMLSaveReceiverFn receiver, gpointer data)
 {
 	return receiver (NULL, html->document->str, html->document->len, data);
+}
+
+/* A printer is a device: nothing is printed. The document is taken to fit on one A4
+ * page, in points, with y measured from the page's top: the header band lies at its
+ * top and the footer band at its foot, each as wide as the page. */
+#define PAGE_WIDTH 595.0
+#define PAGE_HEIGHT 842.0
+
+void
+gtk_html_print_with_header_footer (GtkHTML *html, gpointer print_context, gdouble header_height, gdouble footer_height,
+				   GtkHTMLPrintCallback header_print, GtkHTMLPrintCallback footer_print, gpointer user_data)
+{
+	header_print (html, print_context, 0, 0, PAGE_WIDTH, header_height, user_data);
+	footer_print (html, print_context, 0, PAGE_HEIGHT - footer_height, PAGE_WIDTH, footer_height, user_data);
 }

@@ -43,6 +43,16 @@ namespace Gtk {
 			return gtk_html_save (Handle, receiver_wrapper.NativeDelegate, IntPtr.Zero);
 		}
 
+		[DllImport ("gtkhtml-3.0")]
+		static extern void gtk_html_print_with_header_footer (IntPtr html, IntPtr print_context, double header_height, double footer_height, GtkSharp.HTMLPrintCallbackNative header_print, GtkSharp.HTMLPrintCallbackNative footer_print, IntPtr user_data);
+
+		public void PrintWithHeaderFooter (Gnome.PrintContext print_context, double header_height, double footer_height, HTMLPrintCallback header_print, HTMLPrintCallback footer_print)
+		{
+			GtkSharp.HTMLPrintCallbackWrapper header_print_wrapper = new GtkSharp.HTMLPrintCallbackWrapper (header_print, this);
+			GtkSharp.HTMLPrintCallbackWrapper footer_print_wrapper = new GtkSharp.HTMLPrintCallbackWrapper (footer_print, this);
+			gtk_html_print_with_header_footer (Handle, print_context.Handle, header_height, footer_height, header_print_wrapper.NativeDelegate, footer_print_wrapper.NativeDelegate, IntPtr.Zero);
+		}
+
 		[GLib.Signal ("load_done")]
 		public event EventHandler LoadDone {
 			add {
