@@ -28,13 +28,9 @@ namespace GtkSharp {
 			Gtk.HTML html_conv = (Gtk.HTML) GLib.Object.GetObject (html);
 			Gnome.PrintContext print_context_conv = (Gnome.PrintContext) GLib.Object.GetObject (print_context);
 
-			double xptr = x;
-			double yptr = y;
-			double widthptr = width;
-			double heightptr = height;
 			// user_data is dropped; the managed delegate gets only the widget, the context and the
 			// geometry.
-			_managed (html_conv, print_context_conv, xptr, yptr, widthptr, heightptr);
+			_managed (html_conv, print_context_conv, x, y, width, height);
 		}
 	}
 }

@@ -23,10 +23,8 @@ namespace GtkSharp {
 
 		public bool NativeCallback (IntPtr engine, string data, UIntPtr len, IntPtr user_data)
 		{
-			IntPtr engine_conv = engine;
-			string data_conv = data;
 			// len is ignored, so the managed side gets the whole marshalled string and no length.
-			return  _managed (engine_conv, data_conv);
+			return  _managed (engine, data);
 		}
 	}
 }

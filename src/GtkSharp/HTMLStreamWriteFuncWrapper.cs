@@ -23,10 +23,9 @@ namespace GtkSharp {
 		public void NativeCallback (IntPtr stream, string buffer, UIntPtr size, IntPtr user_data)
 		{
 			Gtk.HTMLStream stream_conv = new Gtk.HTMLStream (stream);
-			string buffer_conv = buffer;
 			// UIntPtr becomes ulong, so a 64-bit size_t is kept whole.
 			ulong size_conv = (ulong) size;
-			_managed (stream_conv, buffer_conv, size_conv);
+			_managed (stream_conv, buffer, size_conv);
 		}
 	}
 }
