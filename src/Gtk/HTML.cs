@@ -193,15 +193,15 @@ namespace Gtk {
 			}
 		}
 
-		// The first handler of a kind connects the signal's marshaller, flags 0 for a
-		// [GLib.ConnectBefore] handler and 1 (after) for any other; later ones join it.
+		// The first handler of a kind connects the signal's marshaller, after the default
+		// handler unless it is [GLib.ConnectBefore]; later ones join it.
 		void AddSignalHandler (string name, Delegate handler, Type marshaller, Type argstype)
 		{
 			bool before = handler.Method.IsDefined (typeof (GLib.ConnectBeforeAttribute), false);
 			Hashtable signals = before ? BeforeSignals : AfterSignals;
 			EventHandlerList handlers = before ? BeforeHandlers : AfterHandlers;
 			if (handlers [name] == null)
-				signals [name] = Activator.CreateInstance (marshaller, this, name, handler, argstype, before ? 0 : 1);
+				signals [name] = Activator.CreateInstance (marshaller, this, name, handler, argstype, before ? 0 : (int) GLib.ConnectFlags.After);
 			else
 				((GLib.SignalCallback) signals [name]).AddDelegate (handler);
 			handlers.AddHandler (name, handler);
